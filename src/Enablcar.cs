@@ -5,8 +5,7 @@ public class Enablcar : MonoBehaviour
     public GameObject Car ;
     void OnTriggerEnter(Collider other) {
         if (other.CompareTag("Player")) {
-            // The car is only deactivated, not destroyed, on player entry.
-            Car.SetActive(false) ;
+            Car.SetActive(true) ;
         }
     }
 }
